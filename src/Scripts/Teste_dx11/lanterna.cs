@@ -1,0 +1,27 @@
+using UnityEngine;
+
+[System.Serializable]
+public class lanterna : MonoBehaviour {
+    public bool OnOff;
+        // Use this for initialization
+        public virtual void Start()
+        {
+            OnOff = false;
+        }
+
+	// Update is called once per frame
+	public virtual void  Update () {
+	bool ligado = true;
+		if(Input.GetKeyDown("l")){
+			OnOff = !OnOff;
+		}
+		
+		if(OnOff == ligado){
+			light.intensity = 3;
+		}else
+			light.intensity = 0;
+	}
+
+    public virtual void Main() {
+    }
+}
