@@ -33,11 +33,11 @@ public class MenuGui : MonoBehaviour
 		}
 		if (UnityEngine.GUI.Button(new UnityEngine.Rect(middle - middlexGui / 2, middleyGui, middlexGui, (float) 20), "Credits"))
 		{
-			UnityEngine.Debug.Log("Voce clicou no botao 2");
+			UnityEngine.Debug.Log("Voce clicou no botao 3");
 		}
 		if (UnityEngine.GUI.Button(new UnityEngine.Rect(middle - middlexGui / 2, middleyGui + (float) 30, middlexGui, (float) 20), "Quit Game"))
 		{
-			UnityEngine.Debug.Log("Voce clicou no botao 2");
+			UnityEngine.Debug.Log("Voce clicou no botao 4");
 		}
 		UnityEngine.GUI.Button(new UnityEngine.Rect(middle + (float) 10, middleyGui + (float) 150, (float) 80, (float) 20), "Test");
 	}
