@@ -123,6 +123,7 @@ public class GameTests {
 		var kills = inimigo.cont_mortes;
 		enemy.vidaInimigo = 1;
 		Player.Run("hit drone(Clone) A - jogador");
+		Assert.NotNull(Find("drone(Clone)"));
 		Player.Run("mouse 400 300");
 		Player.Run("hit drone(Clone) laser(Clone)");
 		Assert.Null(Find("drone(Clone)"));
