@@ -89,12 +89,12 @@ public static class Player {
 	public static void Run(string line) {
 		var words = line.Split(' ', 3);
 		var names = words[0] is "hit" or "touch" ? words[1..] : words[0] is "click" or "enter" or "exit" ? words[1..2] : new string[0];
-		var missing = names.FirstOrDefault(name => GameObject.Find(name) == null);
-		if (missing != null) {
-			Console.WriteLine("no active object named " + missing);
+		var found = names.Select(GameObject.Find).ToArray();
+		var missing = Array.IndexOf(found, null);
+		if (missing >= 0) {
+			Console.WriteLine("no active object named " + names[missing]);
 			return;
 		}
-		var found = names.Select(GameObject.Find).ToArray();
 		switch (words[0]) {
 			case "wait":
 				for (var i = Math.Round(float.Parse(words[1]) / Time.deltaTime); i > 0 && Application.isPlaying; i--) Frame();
