@@ -165,6 +165,8 @@ public class GameTests {
 		inimigo.cont_mortes = 4;
 		Play("final");
 		Assert.Equal("4", Get<TextMesh>("score").text);
+		Play("teste dx11");
+		Assert.Equal(0, inimigo.cont_mortes);
 	}
 
 	[Fact]

@@ -12,6 +12,7 @@ public class jogador : MonoBehaviour {
 
 
             tempoJogo = 180;
+            inimigo.cont_mortes = 0;
         }
         
 	// Update is called once per frame
