@@ -2,7 +2,6 @@ using UnityEngine;
 
 [System.Serializable]
 public class ControleCamera : MonoBehaviour {
-    public ControleCamera () {}
     [System.NonSerialized]
     public static float veloY = (0.1f);
 	

@@ -21,8 +21,7 @@ public class ScriptMenu : MonoBehaviour {
 	
 	
 	public virtual void  OnMouseDown (){
-		string nome;
-		nome = renderer.name;
+		string nome = renderer.name;
         if (nome == "txt_Start")
         {
 			Application.LoadLevel ("teste dx11");

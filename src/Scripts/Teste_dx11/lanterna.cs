@@ -11,12 +11,11 @@ public class lanterna : MonoBehaviour {
 
 	// Update is called once per frame
 	public virtual void  Update () {
-	bool ligado = true;
 		if(Input.GetKeyDown("l")){
 			OnOff = !OnOff;
 		}
 		
-		if(OnOff == ligado){
+		if(OnOff){
 			light.intensity = 3;
 		}else
 			light.intensity = 0;
